@@ -1,0 +1,21 @@
+using System.Windows;
+using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.Messaging;
+using System.Windows.Controls;
+using System.IO.IsolatedStorage;
+
+namespace InWeb.ViewModel
+{
+    /// <summary>
+    /// Favourites view model with no state or commands yet.
+    /// </summary>
+    public class FavViewModel : ViewModelBase
+    {
+        public FavViewModel()
+        {
+        }
+
+        
+    }
+}
