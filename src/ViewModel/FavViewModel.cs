@@ -2,7 +2,6 @@ using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using System.Windows.Controls;
 using System.IO.IsolatedStorage;
 
 namespace InWeb.ViewModel

@@ -1,4 +1,3 @@
-using Microsoft.Phone.Controls;
 using GalaSoft.MvvmLight;
 
 namespace InWeb.ViewModel

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Phone.Tasks;
+using System.Net;
 
 
 
