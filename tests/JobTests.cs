@@ -85,6 +85,20 @@ namespace InWeb.Tests
         }
 
         [Fact]
+        public void EachSwitchTellsItsBindingUnderItsOwnName()
+        {
+            List<string> changed = new List<string>();
+            ((INotifyPropertyChanged)locator.Setting).PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            locator.Setting.IsShowImg = true;
+            locator.Setting.IsShowIFrame = true;
+            locator.Setting.IsShowScript = true;
+            locator.Setting.IsShowObject = true;
+
+            Assert.Equal(new[] { "IsShowImg", "IsShowIFrame", "IsShowScript", "IsShowObject" }, changed);
+        }
+
+        [Fact]
         public void ATypedAddressGoesThroughTheProxyAndTheHomeAddressDoesNot()
         {
             locator.WebPage.SiteUrl = "http://www.douban.com";

@@ -10,10 +10,10 @@ namespace InWeb.ViewModel
         /// <summary>
         /// These names are what RaisePropertyChanged reports to listeners when a switch changes.
         /// </summary>
-        public const string IsShowImgPropertyName = "isShowIFrame";
-        public const string IsShowObjectPropertyName = "isShowObject";
-        public const string IsShowScriptPropertyName = "isShowScript";
-        public const string IsShowIFramePropertyName = "isShowIFrame";
+        public const string IsShowImgPropertyName = "IsShowImg";
+        public const string IsShowObjectPropertyName = "IsShowObject";
+        public const string IsShowScriptPropertyName = "IsShowScript";
+        public const string IsShowIFramePropertyName = "IsShowIFrame";
 
         /// <summary>
         /// Images start off. The other three switches also start off, as the bool default.
@@ -46,7 +46,7 @@ namespace InWeb.ViewModel
                 this.isShowImg = value;
 
                 // Update bindings, no broadcast
-                base.RaisePropertyChanged(IsShowIFramePropertyName);
+                base.RaisePropertyChanged(IsShowImgPropertyName);
             }
         }
 
