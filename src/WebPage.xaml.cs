@@ -22,9 +22,9 @@ namespace InWeb
 
         void browser_Navigated(object sender, NavigationEventArgs e)
         {
-            // Events for the helper page stop here, so the address bar and the back history never
-            // record it.
-            if(e.Uri.ToString().StartsWith("http://pagerelay.example/index.php"))
+            // Pages loaded through the proxy stop here, so the address bar and the back history never
+            // record them.
+            if(e.Uri.ToString().StartsWith(ViewModel.WebPageViewModel.GZipUrl))
             {
                 return ;
             }
@@ -90,7 +90,7 @@ namespace InWeb
 
         private void home_Click(object sender, System.EventArgs e)
         {
-            ViewModelLocator.WebPageStatic.SiteUrl = "http://startpage.example/";
+            ViewModelLocator.WebPageStatic.SiteUrl = "http://home.example/";
         }
 
         private void searchMenu_Click(object sender, System.EventArgs e)
