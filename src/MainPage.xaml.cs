@@ -5,6 +5,7 @@ using Microsoft.Phone.Shell;
 using InWeb.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
 using System.Windows.Controls;
+using System.Windows.Navigation;
 
 namespace InWeb
 {
@@ -20,6 +21,24 @@ namespace InWeb
             // token; the page's NavigationService does the actual navigation.
             Messenger.Default.Register<Uri>(this, "NavigationRequest", uri => NavigationService.Navigate(uri));
 
+        }
+
+        /// <summary>
+        /// Only the page on show answers "NavigationRequest": the handler is registered afresh on
+        /// arrival, replacing any earlier one, and removed on leaving, so a page in the back stack
+        /// does not navigate the frame.
+        /// </summary>
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+            Messenger.Default.Unregister<Uri>(this, "NavigationRequest");
+            Messenger.Default.Register<Uri>(this, "NavigationRequest", uri => NavigationService.Navigate(uri));
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            base.OnNavigatedFrom(e);
+            Messenger.Default.Unregister<Uri>(this, "NavigationRequest");
         }
 
         /// <summary>

@@ -24,6 +24,24 @@ namespace InWeb
         }
 
         /// <summary>
+        /// Only the page on show answers "NavigationRequest": the handler is registered afresh on
+        /// arrival, replacing any earlier one, and removed on leaving, so a page in the back stack
+        /// does not navigate the frame.
+        /// </summary>
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+            Messenger.Default.Unregister<Uri>(this, "NavigationRequest");
+            Messenger.Default.Register<Uri>(this, "NavigationRequest", uri => NavigationService.Navigate(uri));
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            base.OnNavigatedFrom(e);
+            Messenger.Default.Unregister<Uri>(this, "NavigationRequest");
+        }
+
+        /// <summary>
         /// Opens the web page with whatever address the shared web page view model holds.
         /// </summary>
         private void webBrowserButton_Click(object sender, EventArgs e)
