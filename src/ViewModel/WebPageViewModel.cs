@@ -46,8 +46,6 @@ namespace InWeb.ViewModel
                 }
 
                 _urlLocationVisibility = value;
-                // The name raised here is "UrlLocation", which differs from the property's own
-                // name.
                 RaisePropertyChanged(UrlLocationPropertyName);
             }
         }
@@ -122,7 +120,7 @@ namespace InWeb.ViewModel
         private string _indeedUrl;
 
         public const string IndeedUrlPropertyName = "IndeedUrl";
-        public const string UrlLocationPropertyName = "UrlLocation";
+        public const string UrlLocationPropertyName = "UrlLoacitonVisibility";
 
         public string IndeedUrl
         {
