@@ -51,8 +51,8 @@ namespace InWeb.Tests
 
             locator.Search.SearchCommand.Execute(locator.Search.BaiduSearch);
 
-            Assert.Equal("http://www.baidu.com/s?wd=a b", locator.WebPage.SiteUrl);
-            Assert.Equal(Proxy + "http%3A%2F%2Fwww.baidu.com%2Fs%3Fwd%3Da+b" + AllFlags, locator.WebPage.IndeedUrl);
+            Assert.Equal("http://www.baidu.com/s?wd=a%20b", locator.WebPage.SiteUrl);
+            Assert.Equal(Proxy + "http%3A%2F%2Fwww.baidu.com%2Fs%3Fwd%3Da%2520b" + AllFlags, locator.WebPage.IndeedUrl);
             Assert.Single(navigations);
         }
 

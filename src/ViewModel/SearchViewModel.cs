@@ -36,9 +36,9 @@ namespace InWeb.ViewModel
                         {
                             return;
                         }
-                        // The text is appended as typed, without encoding: "a b" with prefix
-                        // "…?q=" gives "…?q=a b".
-                        string fullUrl = url + SearchText;
+                        // The text is escaped before it is appended: "a b" with prefix "…?q=" gives
+                        // "…?q=a%20b", and "&" or "#" in the text stay part of the query.
+                        string fullUrl = url + Uri.EscapeDataString(SearchText);
                         WebSiteViewModel webSite = new WebSiteViewModel();
                         webSite.SiteUrl = "";
 
