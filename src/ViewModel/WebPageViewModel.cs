@@ -32,7 +32,7 @@ namespace InWeb.ViewModel
         /// url输入框可否输入Property
         /// Change This Property's value
         /// </summary>
-        public Visibility UrlLoacitonVisibility
+        public Visibility UrlLocationVisibility
         {
             get
             {
@@ -120,7 +120,7 @@ namespace InWeb.ViewModel
         private string _indeedUrl;
 
         public const string IndeedUrlPropertyName = "IndeedUrl";
-        public const string UrlLocationPropertyName = "UrlLoacitonVisibility";
+        public const string UrlLocationPropertyName = "UrlLocationVisibility";
 
         public string IndeedUrl
         {
