@@ -28,7 +28,7 @@ namespace InWeb
         /// <summary>
         /// Opens the acknowledgements site in the system browser, not through the proxy.
         /// </summary>
-        private void OpenAcknowled(object sender, RoutedEventArgs e)
+        private void OpenAcknowledgements(object sender, RoutedEventArgs e)
         {
             WebBrowserTask task = new WebBrowserTask();
             task.URL = "http://www.openxlive.com";
