@@ -61,7 +61,7 @@ namespace InWeb
             NavigationService.Navigate(new Uri("/FavPage.xaml", UriKind.Relative));
         }
 
-        private void ApplicationBarMenuItem_Click(object sender, EventArgs e)
+        private void aboutMenuItem_Click(object sender, EventArgs e)
         {
             //点击呃“关于”
             NavigationService.Navigate(new Uri("/AboutPage.xaml", UriKind.Relative));
