@@ -19,7 +19,7 @@ namespace InWeb.ViewModel
         private RelayCommand<string> _searchCommand;
 
         /// <summary>
-        /// Gets the SearchCommmand.
+        /// Gets the SearchCommand.
         /// </summary>
         public RelayCommand<string> SearchCommand
         {
@@ -39,8 +39,6 @@ namespace InWeb.ViewModel
                         // The text is escaped before it is appended: "a b" with prefix "…?q=" gives
                         // "…?q=a%20b", and "&" or "#" in the text stay part of the query.
                         string fullUrl = url + Uri.EscapeDataString(SearchText);
-                        WebSiteViewModel webSite = new WebSiteViewModel();
-                        webSite.SiteUrl = "";
 
                         // Setting SiteUrl on the shared instance builds the proxied address before
                         // navigation, so WebPage reads it when it loads.
